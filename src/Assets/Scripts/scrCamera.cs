@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class scrCamera : MonoBehaviour
+{
+	void Start()
+	{ 
+	}
+
+	void Update()
+	{
+		transform.position = new Vector3(GameObject.Find("Player").transform.position.x,0,-10);
+	}
+}

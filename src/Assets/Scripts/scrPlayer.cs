@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class scrPlayer : MonoBehaviour
+{
+	void Start()
+	{
+	}
+
+	void Update()
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class velocidad : MonoBehaviour
+{
+	void Start()
+	{
+
+	}
+
+	void Update()
+	{
+
+	}
+}
