@@ -49,7 +49,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		public T GetComponentInChildren<T>() where T : Component =>
-			GetComponent<T>() ?? SceneManager.objects.Where(g => g.transform.parent == transform).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+			GetComponent<T>() ?? SceneManager.objects.Where(g => g.transform.parent == transform).SelectMany(g => g.components.OfType<T>()).FirstOrDefault();
 	}
 
 	public class MonoBehaviour : Component { }
@@ -149,7 +149,6 @@ namespace UnityEngine.SceneManagement
 			scenes[index]();
 		}
 
-		// One frame of Unity's loop, with these keys held.
 		public static void Frame(params KeyCode[] keys)
 		{
 			Input.before = Input.now;
