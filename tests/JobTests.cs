@@ -39,7 +39,8 @@ public class JobTests
 		var player = Find("Player").transform;
 		Assert.True(player.position.y < 0);
 		SceneManager.Frame(KeyCode.Space);
-		Assert.Equal(0.12f, player.position.x, 3);
+		SceneManager.Frame();
+		Assert.Equal(0.18f, player.position.x, 3);
 		Assert.True(player.position.y > 0);
 	}
 
@@ -124,16 +125,16 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(1, -10)]
-	[InlineData(2, 0)]
-	public void CameraFollowsThePlayersX(int scene, float z)
+	[InlineData(1)]
+	[InlineData(2)]
+	public void CameraFollowsThePlayersX(int scene)
 	{
 		Load(scene);
 		Move("Player", 5, 0);
 		SceneManager.Frame();
 		var camera = Find("Main Camera").transform.position;
 		Assert.Equal(Find("Player").transform.position.x, camera.x);
-		Assert.Equal(z, camera.z);
+		Assert.Equal(-10, camera.z);
 	}
 
 	[Theory]

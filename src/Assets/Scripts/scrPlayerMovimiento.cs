@@ -17,7 +17,7 @@ public class scrPlayerMovimiento : MonoBehaviour
         
 	} 
 
-	void FixedUpdate()
+	void Update()
 	{
         //movimiento constante a la derecha:
         gameObject.transform.position += new Vector3 (speed * Time.deltaTime,0,0);

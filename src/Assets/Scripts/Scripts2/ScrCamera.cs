@@ -8,6 +8,6 @@ public class ScrCamera : MonoBehaviour
 	}
 	void Update()
 	{
-		transform.position = new Vector3(GameObject.Find("Player").transform.position.x, 0);
+		transform.position = new Vector3(GameObject.Find("Player").transform.position.x, 0, -10);
 	}
 }
