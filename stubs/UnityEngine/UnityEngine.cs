@@ -154,7 +154,6 @@ namespace UnityEngine.SceneManagement
 			Input.before = Input.now;
 			Input.now = keys;
 			Send(Active<MonoBehaviour>(), "Start");
-			Send(Active<MonoBehaviour>(), "FixedUpdate");
 			foreach (var rb in Active<Rigidbody2D>())
 			{
 				rb.velocity.y -= 9.81f * Time.deltaTime;
