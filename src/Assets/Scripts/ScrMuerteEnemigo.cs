@@ -3,12 +3,12 @@ using UnityEngine.SceneManagement;
 
 public class ScrMuerteEnemigo : MonoBehaviour
 {
-    private GameObject ColliderEnemy;
+    private GameObject player;
 
     
     void Start()
     {
-        ColliderEnemy = GameObject.Find("Player");
+        player = GameObject.Find("Player");
     }
 
 
@@ -17,7 +17,7 @@ public class ScrMuerteEnemigo : MonoBehaviour
         
     }
 
-    void OnTriggerEnter2D(Collider2D ColliderEnemy)
+    void OnTriggerEnter2D(Collider2D other)
     {
 
         SceneManager.LoadScene(4);
