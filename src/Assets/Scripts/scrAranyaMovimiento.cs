@@ -20,9 +20,6 @@ public class scrAranyaMovimiento : MonoBehaviour
         desplazamiento = 2;
 
         y = -1;
-
-
-        Vector2 arriba = new Vector2(0, y);
     }
 
     void Update()
